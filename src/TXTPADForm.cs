@@ -800,12 +800,14 @@ namespace TextPad
                 if (_PrintDocument1 is not null)
                 {
                     _PrintDocument1.PrintPage -= PrintDocument1_PrintPage;
+                    _PrintDocument1.BeginPrint -= PrintDocument1_BeginPrint;
                 }
 
                 _PrintDocument1 = value;
                 if (_PrintDocument1 is not null)
                 {
                     _PrintDocument1.PrintPage += PrintDocument1_PrintPage;
+                    _PrintDocument1.BeginPrint += PrintDocument1_BeginPrint;
                 }
             }
         }
@@ -1590,15 +1592,15 @@ namespace TextPad
             {
                 int response = (int)Interaction.MsgBox("File hasn't been saved. Erase anyway?",
                     MsgBoxStyle.YesNo, "New Text Requested");
-                if (response == 6)
+                if (response != 6)
                 {
-                    Editor.Clear();
+                    return;
                 }
             }
-            else
-            {
-                Editor.Clear();
-            }
+
+            Editor.Clear();
+            SaveFileName = "";
+            StatusBarPanel1.Text = "";
         }
 
         private void CustomizeTextColor_Click(object sender, System.EventArgs e)
@@ -1686,7 +1688,7 @@ namespace TextPad
                 MsgBoxResult response = Interaction.MsgBox("The current file has been edited. Quit anyway (Y/N)?",
                     MsgBoxStyle.YesNo, null);
                 if (response == MsgBoxResult.Yes)
-                    System.Windows.Forms.Application.Exit();
+                    Editor.Modified = false;
             }
 
             if (!Editor.Modified)
@@ -1747,6 +1749,13 @@ namespace TextPad
 
         private string pageText;
 
+        // Each print job pages the text from its start.
+        private void PrintDocument1_BeginPrint(object sender, PrintEventArgs e)
+        {
+            pageText = "";
+            index = 0;
+        }
+
         private void PrintDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             int charactersOnPage = default;
@@ -1772,8 +1781,7 @@ namespace TextPad
                     new System.Drawing.StringFormat(), out charactersOnPage, out linesPerPage);
             }
 
-            if (Operators.CompareString(word, "", false) == 0 &
-                !(Operators.CompareString(Strings.Trim(pageText), "", false) == 0))
+            if (Operators.CompareString(word, "", false) == 0)
             {
                 e.Graphics.DrawString(pageText, printFont, Brushes.Black, layoutRectangle,
                     new System.Drawing.StringFormat());
@@ -1948,7 +1956,7 @@ namespace TextPad
                 position = str.ToString().ToUpper().IndexOf(look4.ToUpper(), checked((int)(checked(position + look4.Length + 1L))));
             }
 
-            Interaction.MsgBox("All words count is " + checked(c - 1L).ToString());
+            Interaction.MsgBox("All words count is " + checked(c + 1L).ToString());
         }
     }
 }
