@@ -1764,7 +1764,7 @@ namespace TextPad
             int leftMargin, topMargin;
             
             // Calculate the number of lines per page.
-            var printFont = new System.Drawing.Font("Arial", 10);
+            using var printFont = new System.Drawing.Font("Arial", 10);
             leftMargin = PrintDocument1.DefaultPageSettings.Margins.Left;
             topMargin = PrintDocument1.DefaultPageSettings.Margins.Top;
             int bottomMargin = checked(PrintDocument1.DefaultPageSettings.PaperSize.Height - PrintDocument1.DefaultPageSettings.Margins.Top - PrintDocument1.DefaultPageSettings.Margins.Bottom);
@@ -1938,7 +1938,7 @@ namespace TextPad
 
             System.DateTime finishtime = DateAndTime.Now;
             timespan = finishtime.Subtract(starttime);
-            mgs = "Located " + c.ToString() + " instances of the word in " + timespan.Milliseconds.ToString() + " milliseconds";
+            mgs = "Located " + c.ToString() + " instances of the word in " + ((long)timespan.TotalMilliseconds).ToString() + " milliseconds";
             Interaction.MsgBox(mgs, MsgBoxStyle.OkOnly, lookFor);
         }
 
