@@ -1568,10 +1568,6 @@ namespace TextPad
             }
         }
 
-        private void optionclick(object sender, System.EventArgs e)
-        {
-            // do nothing
-        }
         private void EditWrap_Click(object sender, System.EventArgs e)
         {
             if (EditWrap.Checked)
@@ -1713,16 +1709,6 @@ namespace TextPad
             }
         }
 
-        private void MenuItem5_Click(object sender, System.EventArgs e)
-        {
-            // do nothing
-        }
-
-        private void MenuItem7_Click(object sender, System.EventArgs e)
-        {
-            // do nothing
-        }
-
         private void MenuItem6_Click(object sender, System.EventArgs e)
         {
             // Open page setup dialog 
@@ -1833,11 +1819,6 @@ namespace TextPad
             return strWord;
         }
 
-        private void ToolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
-        {
-            // do nothing
-        }
-
         private void MenuItem5_Click_1(object sender, System.EventArgs e)
         {
             Editor.SelectedText = Strings.StrReverse(Editor.SelectedText);
@@ -1903,16 +1884,6 @@ namespace TextPad
             StatusBarPanel2.Text = Editor.Text.Length.ToString();
             StatusBarPanel3.Text = Editor.Lines.Length.ToString();
             StatusBarPanel4.Text = Conversions.ToString(DateAndTime.Now);
-        }
-
-        private void MenuItem14_Click(object sender, System.EventArgs e)
-        {
-            // do nothing
-        }
-
-        private void MenuItem15_Click(object sender, System.EventArgs e)
-        {
-            // do nothing
         }
 
         private void MenuItem14_Click_1(object sender, System.EventArgs e)
