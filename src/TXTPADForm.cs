@@ -311,23 +311,23 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem15;
+        private System.Windows.Forms.MenuItem _ProcessAllWordsCount;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem15
+        internal virtual System.Windows.Forms.MenuItem ProcessAllWordsCount
         {
-            get { return _MenuItem15; }
+            get { return _ProcessAllWordsCount; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem15 is not null)
+                if (_ProcessAllWordsCount is not null)
                 {
-                    _MenuItem15.Click -= MenuItem15_Click_1;
+                    _ProcessAllWordsCount.Click -= ProcessAllWordsCount_Click;
                 }
 
-                _MenuItem15 = value;
-                if (_MenuItem15 is not null)
+                _ProcessAllWordsCount = value;
+                if (_ProcessAllWordsCount is not null)
                 {
-                    _MenuItem15.Click += MenuItem15_Click_1;
+                    _ProcessAllWordsCount.Click += ProcessAllWordsCount_Click;
                 }
             }
         }
@@ -477,20 +477,20 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem2;
+        private System.Windows.Forms.MenuItem _FileSeparator2;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem2
+        internal virtual System.Windows.Forms.MenuItem FileSeparator2
         {
-            get { return _MenuItem2; }
+            get { return _FileSeparator2; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem2 is not null)
+                if (_FileSeparator2 is not null)
                 {
                 }
 
-                _MenuItem2 = value;
-                if (_MenuItem2 is not null)
+                _FileSeparator2 = value;
+                if (_FileSeparator2 is not null)
                 {
                 }
             }
@@ -515,39 +515,39 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem3;
+        private System.Windows.Forms.MenuItem _EditSeparator1;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem3
+        internal virtual System.Windows.Forms.MenuItem EditSeparator1
         {
-            get { return _MenuItem3; }
+            get { return _EditSeparator1; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem3 is not null)
+                if (_EditSeparator1 is not null)
                 {
                 }
 
-                _MenuItem3 = value;
-                if (_MenuItem3 is not null)
+                _EditSeparator1 = value;
+                if (_EditSeparator1 is not null)
                 {
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem4;
+        private System.Windows.Forms.MenuItem _EditSeparator3;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem4
+        internal virtual System.Windows.Forms.MenuItem EditSeparator3
         {
-            get { return _MenuItem4; }
+            get { return _EditSeparator3; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem4 is not null)
+                if (_EditSeparator3 is not null)
                 {
                 }
 
-                _MenuItem4 = value;
-                if (_MenuItem4 is not null)
+                _EditSeparator3 = value;
+                if (_EditSeparator3 is not null)
                 {
                 }
             }
@@ -633,23 +633,23 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem13;
+        private System.Windows.Forms.MenuItem _ViewStatusBar;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem13
+        internal virtual System.Windows.Forms.MenuItem ViewStatusBar
         {
-            get { return _MenuItem13; }
+            get { return _ViewStatusBar; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem13 is not null)
+                if (_ViewStatusBar is not null)
                 {
-                    _MenuItem13.Click -= MenuItem13_Click;
+                    _ViewStatusBar.Click -= ViewStatusBar_Click;
                 }
 
-                _MenuItem13 = value;
-                if (_MenuItem13 is not null)
+                _ViewStatusBar = value;
+                if (_ViewStatusBar is not null)
                 {
-                    _MenuItem13.Click += MenuItem13_Click;
+                    _ViewStatusBar.Click += ViewStatusBar_Click;
                 }
             }
         }
@@ -692,60 +692,60 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem1;
+        private System.Windows.Forms.MenuItem _FileSeparator1;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem1
+        internal virtual System.Windows.Forms.MenuItem FileSeparator1
         {
-            get { return _MenuItem1; }
+            get { return _FileSeparator1; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem1 is not null)
+                if (_FileSeparator1 is not null)
                 {
                 }
 
-                _MenuItem1 = value;
-                if (_MenuItem1 is not null)
+                _FileSeparator1 = value;
+                if (_FileSeparator1 is not null)
                 {
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem6;
+        private System.Windows.Forms.MenuItem _FilePrint;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem6
+        internal virtual System.Windows.Forms.MenuItem FilePrint
         {
-            get { return _MenuItem6; }
+            get { return _FilePrint; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem6 is not null)
+                if (_FilePrint is not null)
                 {
-                    _MenuItem6.Click -= MenuItem6_Click;
+                    _FilePrint.Click -= FilePrint_Click;
                 }
 
-                _MenuItem6 = value;
-                if (_MenuItem6 is not null)
+                _FilePrint = value;
+                if (_FilePrint is not null)
                 {
-                    _MenuItem6.Click += MenuItem6_Click;
+                    _FilePrint.Click += FilePrint_Click;
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem12;
+        private System.Windows.Forms.MenuItem _ViewMenu;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem12
+        internal virtual System.Windows.Forms.MenuItem ViewMenu
         {
-            get { return _MenuItem12; }
+            get { return _ViewMenu; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem12 is not null)
+                if (_ViewMenu is not null)
                 {
                 }
 
-                _MenuItem12 = value;
-                if (_MenuItem12 is not null)
+                _ViewMenu = value;
+                if (_ViewMenu is not null)
                 {
                 }
             }
@@ -812,23 +812,23 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem11;
+        private System.Windows.Forms.MenuItem _AboutMenu;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem11
+        internal virtual System.Windows.Forms.MenuItem AboutMenu
         {
-            get { return _MenuItem11; }
+            get { return _AboutMenu; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem11 is not null)
+                if (_AboutMenu is not null)
                 {
-                    _MenuItem11.Click -= MenuItem11_Click;
+                    _AboutMenu.Click -= AboutMenu_Click;
                 }
 
-                _MenuItem11 = value;
-                if (_MenuItem11 is not null)
+                _AboutMenu = value;
+                if (_AboutMenu is not null)
                 {
-                    _MenuItem11.Click += MenuItem11_Click;
+                    _AboutMenu.Click += AboutMenu_Click;
                 }
             }
         }
@@ -873,126 +873,126 @@ namespace TextPad
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem5;
+        private System.Windows.Forms.MenuItem _ProcessReverse;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem5
+        internal virtual System.Windows.Forms.MenuItem ProcessReverse
         {
-            get { return _MenuItem5; }
+            get { return _ProcessReverse; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem5 is not null)
+                if (_ProcessReverse is not null)
                 {
-                    _MenuItem5.Click -= MenuItem5_Click_1;
+                    _ProcessReverse.Click -= ProcessReverse_Click;
                 }
 
-                _MenuItem5 = value;
-                if (_MenuItem5 is not null)
+                _ProcessReverse = value;
+                if (_ProcessReverse is not null)
                 {
-                    _MenuItem5.Click += MenuItem5_Click_1;
+                    _ProcessReverse.Click += ProcessReverse_Click;
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem7;
+        private System.Windows.Forms.MenuItem _EditClear;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem7
+        internal virtual System.Windows.Forms.MenuItem EditClear
         {
-            get { return _MenuItem7; }
+            get { return _EditClear; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem7 is not null)
+                if (_EditClear is not null)
                 {
-                    _MenuItem7.Click -= MenuItem7_Click_1;
+                    _EditClear.Click -= EditClear_Click;
                 }
 
-                _MenuItem7 = value;
-                if (_MenuItem7 is not null)
+                _EditClear = value;
+                if (_EditClear is not null)
                 {
-                    _MenuItem7.Click += MenuItem7_Click_1;
+                    _EditClear.Click += EditClear_Click;
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem8;
+        private System.Windows.Forms.MenuItem _EditClearAll;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem8
+        internal virtual System.Windows.Forms.MenuItem EditClearAll
         {
-            get { return _MenuItem8; }
+            get { return _EditClearAll; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem8 is not null)
+                if (_EditClearAll is not null)
                 {
-                    _MenuItem8.Click -= MenuItem8_Click;
+                    _EditClearAll.Click -= EditClearAll_Click;
                 }
 
-                _MenuItem8 = value;
-                if (_MenuItem8 is not null)
+                _EditClearAll = value;
+                if (_EditClearAll is not null)
                 {
-                    _MenuItem8.Click += MenuItem8_Click;
+                    _EditClearAll.Click += EditClearAll_Click;
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem9;
+        private System.Windows.Forms.MenuItem _EditSeparator2;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem9
+        internal virtual System.Windows.Forms.MenuItem EditSeparator2
         {
-            get { return _MenuItem9; }
+            get { return _EditSeparator2; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem9 is not null)
+                if (_EditSeparator2 is not null)
                 {
                 }
 
-                _MenuItem9 = value;
-                if (_MenuItem9 is not null)
+                _EditSeparator2 = value;
+                if (_EditSeparator2 is not null)
                 {
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem10;
+        private System.Windows.Forms.MenuItem _EditDateTime;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem10
+        internal virtual System.Windows.Forms.MenuItem EditDateTime
         {
-            get { return _MenuItem10; }
+            get { return _EditDateTime; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem10 is not null)
+                if (_EditDateTime is not null)
                 {
-                    _MenuItem10.Click -= MenuItem10_Click;
+                    _EditDateTime.Click -= EditDateTime_Click;
                 }
 
-                _MenuItem10 = value;
-                if (_MenuItem10 is not null)
+                _EditDateTime = value;
+                if (_EditDateTime is not null)
                 {
-                    _MenuItem10.Click += MenuItem10_Click;
+                    _EditDateTime.Click += EditDateTime_Click;
                 }
             }
         }
 
-        private System.Windows.Forms.MenuItem _MenuItem14;
+        private System.Windows.Forms.MenuItem _ProcessWordCount;
 
-        internal virtual System.Windows.Forms.MenuItem MenuItem14
+        internal virtual System.Windows.Forms.MenuItem ProcessWordCount
         {
-            get { return _MenuItem14; }
+            get { return _ProcessWordCount; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_MenuItem14 is not null)
+                if (_ProcessWordCount is not null)
                 {
-                    _MenuItem14.Click -= MenuItem14_Click_1;
+                    _ProcessWordCount.Click -= ProcessWordCount_Click;
                 }
 
-                _MenuItem14 = value;
-                if (_MenuItem14 is not null)
+                _ProcessWordCount = value;
+                if (_ProcessWordCount is not null)
                 {
-                    _MenuItem14.Click += MenuItem14_Click_1;
+                    _ProcessWordCount.Click += ProcessWordCount_Click;
                 }
             }
         }
@@ -1115,35 +1115,35 @@ namespace TextPad
             EditPaste = new System.Windows.Forms.MenuItem();
             EditMenu = new System.Windows.Forms.MenuItem();
             EditUndo = new System.Windows.Forms.MenuItem();
-            MenuItem3 = new System.Windows.Forms.MenuItem();
+            EditSeparator1 = new System.Windows.Forms.MenuItem();
             EditCopy = new System.Windows.Forms.MenuItem();
-            MenuItem7 = new System.Windows.Forms.MenuItem();
-            MenuItem8 = new System.Windows.Forms.MenuItem();
-            MenuItem9 = new System.Windows.Forms.MenuItem();
+            EditClear = new System.Windows.Forms.MenuItem();
+            EditClearAll = new System.Windows.Forms.MenuItem();
+            EditSeparator2 = new System.Windows.Forms.MenuItem();
             EditFind = new System.Windows.Forms.MenuItem();
-            MenuItem10 = new System.Windows.Forms.MenuItem();
-            MenuItem4 = new System.Windows.Forms.MenuItem();
+            EditDateTime = new System.Windows.Forms.MenuItem();
+            EditSeparator3 = new System.Windows.Forms.MenuItem();
             EditWrap = new System.Windows.Forms.MenuItem();
             MainMenu1 = new System.Windows.Forms.MainMenu();
             FileMenu = new System.Windows.Forms.MenuItem();
             FileNew = new System.Windows.Forms.MenuItem();
             FileSave = new System.Windows.Forms.MenuItem();
             FileSaveAs = new System.Windows.Forms.MenuItem();
-            MenuItem1 = new System.Windows.Forms.MenuItem();
-            MenuItem6 = new System.Windows.Forms.MenuItem();
-            MenuItem2 = new System.Windows.Forms.MenuItem();
+            FileSeparator1 = new System.Windows.Forms.MenuItem();
+            FilePrint = new System.Windows.Forms.MenuItem();
+            FileSeparator2 = new System.Windows.Forms.MenuItem();
             FileExit = new System.Windows.Forms.MenuItem();
             ProcessMenu = new System.Windows.Forms.MenuItem();
             ProcessLower = new System.Windows.Forms.MenuItem();
             ProcessNumber = new System.Windows.Forms.MenuItem();
-            MenuItem5 = new System.Windows.Forms.MenuItem();
-            MenuItem14 = new System.Windows.Forms.MenuItem();
+            ProcessReverse = new System.Windows.Forms.MenuItem();
+            ProcessWordCount = new System.Windows.Forms.MenuItem();
             CustomizeMenu = new System.Windows.Forms.MenuItem();
             CustomizeFont = new System.Windows.Forms.MenuItem();
             CustomizeTextColor = new System.Windows.Forms.MenuItem();
-            MenuItem12 = new System.Windows.Forms.MenuItem();
-            MenuItem13 = new System.Windows.Forms.MenuItem();
-            MenuItem11 = new System.Windows.Forms.MenuItem();
+            ViewMenu = new System.Windows.Forms.MenuItem();
+            ViewStatusBar = new System.Windows.Forms.MenuItem();
+            AboutMenu = new System.Windows.Forms.MenuItem();
             FontDialog1 = new System.Windows.Forms.FontDialog();
             Editor = new System.Windows.Forms.TextBox();
             OpenFileDialog1 = new System.Windows.Forms.OpenFileDialog();
@@ -1157,7 +1157,7 @@ namespace TextPad
             StatusBarPanel3 = new System.Windows.Forms.StatusBarPanel();
             StatusBarPanel4 = new System.Windows.Forms.StatusBarPanel();
             Timer1 = new System.Windows.Forms.Timer(components);
-            MenuItem15 = new System.Windows.Forms.MenuItem();
+            ProcessAllWordsCount = new System.Windows.Forms.MenuItem();
             ((System.ComponentModel.ISupportInitialize)StatusBarPanel1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)StatusBarPanel2).BeginInit();
             ((System.ComponentModel.ISupportInitialize)StatusBarPanel3).BeginInit();
@@ -1197,7 +1197,7 @@ namespace TextPad
             // EditMenu
             // 
             EditMenu.Index = 1;
-            EditMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { EditUndo, MenuItem3, EditCopy, EditCut, EditPaste, MenuItem7, MenuItem8, MenuItem9, EditSelect, EditFind, MenuItem10, MenuItem4, EditWrap });
+            EditMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { EditUndo, EditSeparator1, EditCopy, EditCut, EditPaste, EditClear, EditClearAll, EditSeparator2, EditSelect, EditFind, EditDateTime, EditSeparator3, EditWrap });
             EditMenu.Text = "Edit";
             // 
             // EditUndo
@@ -1205,45 +1205,45 @@ namespace TextPad
             EditUndo.Index = 0;
             EditUndo.Text = "Undo";
             // 
-            // MenuItem3
+            // EditSeparator1
             // 
-            MenuItem3.Index = 1;
-            MenuItem3.Text = "-";
+            EditSeparator1.Index = 1;
+            EditSeparator1.Text = "-";
             // 
             // EditCopy
             // 
             EditCopy.Index = 2;
             EditCopy.Text = "Copy";
             // 
-            // MenuItem7
+            // EditClear
             // 
-            MenuItem7.Index = 5;
-            MenuItem7.Text = "Clear ";
+            EditClear.Index = 5;
+            EditClear.Text = "Clear ";
             // 
-            // MenuItem8
+            // EditClearAll
             // 
-            MenuItem8.Index = 6;
-            MenuItem8.Text = "Clear All";
+            EditClearAll.Index = 6;
+            EditClearAll.Text = "Clear All";
             // 
-            // MenuItem9
+            // EditSeparator2
             // 
-            MenuItem9.Index = 7;
-            MenuItem9.Text = "-";
+            EditSeparator2.Index = 7;
+            EditSeparator2.Text = "-";
             // 
             // EditFind
             // 
             EditFind.Index = 9;
             EditFind.Text = "Find && Replace";
             // 
-            // MenuItem10
+            // EditDateTime
             // 
-            MenuItem10.Index = 10;
-            MenuItem10.Text = "Date && Time";
+            EditDateTime.Index = 10;
+            EditDateTime.Text = "Date && Time";
             // 
-            // MenuItem4
+            // EditSeparator3
             // 
-            MenuItem4.Index = 11;
-            MenuItem4.Text = "-";
+            EditSeparator3.Index = 11;
+            EditSeparator3.Text = "-";
             // 
             // EditWrap
             // 
@@ -1253,12 +1253,12 @@ namespace TextPad
             // 
             // MainMenu1
             // 
-            MainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { FileMenu, EditMenu, ProcessMenu, CustomizeMenu, MenuItem12, MenuItem11 });
+            MainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { FileMenu, EditMenu, ProcessMenu, CustomizeMenu, ViewMenu, AboutMenu });
             // 
             // FileMenu
             // 
             FileMenu.Index = 0;
-            FileMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { FileNew, FileOpen, FileSave, FileSaveAs, MenuItem1, MenuItem6, MenuItem2, FileExit });
+            FileMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { FileNew, FileOpen, FileSave, FileSaveAs, FileSeparator1, FilePrint, FileSeparator2, FileExit });
             FileMenu.Text = "File";
             // 
             // FileNew
@@ -1276,20 +1276,20 @@ namespace TextPad
             FileSaveAs.Index = 3;
             FileSaveAs.Text = "Save As";
             // 
-            // MenuItem1
+            // FileSeparator1
             // 
-            MenuItem1.Index = 4;
-            MenuItem1.Text = "-";
+            FileSeparator1.Index = 4;
+            FileSeparator1.Text = "-";
             // 
-            // MenuItem6
+            // FilePrint
             // 
-            MenuItem6.Index = 5;
-            MenuItem6.Text = "Print";
+            FilePrint.Index = 5;
+            FilePrint.Text = "Print";
             // 
-            // MenuItem2
+            // FileSeparator2
             // 
-            MenuItem2.Index = 6;
-            MenuItem2.Text = "-";
+            FileSeparator2.Index = 6;
+            FileSeparator2.Text = "-";
             // 
             // FileExit
             // 
@@ -1299,7 +1299,7 @@ namespace TextPad
             // ProcessMenu
             // 
             ProcessMenu.Index = 2;
-            ProcessMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { ProcessUpper, ProcessLower, ProcessNumber, MenuItem5, MenuItem14, MenuItem15 });
+            ProcessMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { ProcessUpper, ProcessLower, ProcessNumber, ProcessReverse, ProcessWordCount, ProcessAllWordsCount });
             ProcessMenu.Text = "Process";
             // 
             // ProcessLower
@@ -1312,15 +1312,15 @@ namespace TextPad
             ProcessNumber.Index = 2;
             ProcessNumber.Text = "Number Lines";
             // 
-            // MenuItem5
+            // ProcessReverse
             // 
-            MenuItem5.Index = 3;
-            MenuItem5.Text = "Reverse Text";
+            ProcessReverse.Index = 3;
+            ProcessReverse.Text = "Reverse Text";
             // 
-            // MenuItem14
+            // ProcessWordCount
             // 
-            MenuItem14.Index = 4;
-            MenuItem14.Text = "Word Count";
+            ProcessWordCount.Index = 4;
+            ProcessWordCount.Text = "Word Count";
             // 
             // CustomizeMenu
             // 
@@ -1338,22 +1338,22 @@ namespace TextPad
             CustomizeTextColor.Index = 2;
             CustomizeTextColor.Text = "Text Color";
             // 
-            // MenuItem12
+            // ViewMenu
             // 
-            MenuItem12.Index = 4;
-            MenuItem12.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { MenuItem13 });
-            MenuItem12.Text = "View";
+            ViewMenu.Index = 4;
+            ViewMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { ViewStatusBar });
+            ViewMenu.Text = "View";
             // 
-            // MenuItem13
+            // ViewStatusBar
             // 
-            MenuItem13.Checked = true;
-            MenuItem13.Index = 0;
-            MenuItem13.Text = "StatusBar";
+            ViewStatusBar.Checked = true;
+            ViewStatusBar.Index = 0;
+            ViewStatusBar.Text = "StatusBar";
             // 
-            // MenuItem11
+            // AboutMenu
             // 
-            MenuItem11.Index = 5;
-            MenuItem11.Text = "About";
+            AboutMenu.Index = 5;
+            AboutMenu.Text = "About";
             // 
             // Editor
             // 
@@ -1428,10 +1428,10 @@ namespace TextPad
             // 
             Timer1.Enabled = true;
             // 
-            // MenuItem15
+            // ProcessAllWordsCount
             // 
-            MenuItem15.Index = 5;
-            MenuItem15.Text = "All Words Count";
+            ProcessAllWordsCount.Index = 5;
+            ProcessAllWordsCount.Text = "All Words Count";
             // 
             // TXTPADForm
             // 
@@ -1709,7 +1709,7 @@ namespace TextPad
             }
         }
 
-        private void MenuItem6_Click(object sender, System.EventArgs e)
+        private void FilePrint_Click(object sender, System.EventArgs e)
         {
             // Open page setup dialog 
             textToPrint = Editor.Text;
@@ -1819,41 +1819,41 @@ namespace TextPad
             return strWord;
         }
 
-        private void MenuItem5_Click_1(object sender, System.EventArgs e)
+        private void ProcessReverse_Click(object sender, System.EventArgs e)
         {
             Editor.SelectedText = Strings.StrReverse(Editor.SelectedText);
         }
 
-        private void MenuItem10_Click(object sender, System.EventArgs e)
+        private void EditDateTime_Click(object sender, System.EventArgs e)
         {
             Editor.SelectedText = DateAndTime.Now.ToString("F");
         }
 
-        private void MenuItem7_Click_1(object sender, System.EventArgs e)
+        private void EditClear_Click(object sender, System.EventArgs e)
         {
             Editor.SelectedText = "";
         }
 
-        private void MenuItem8_Click(object sender, System.EventArgs e)
+        private void EditClearAll_Click(object sender, System.EventArgs e)
         {
             Editor.Clear();
         }
 
-        private void MenuItem13_Click(object sender, System.EventArgs e)
+        private void ViewStatusBar_Click(object sender, System.EventArgs e)
         {
-            if (MenuItem13.Checked)
+            if (ViewStatusBar.Checked)
             {
                 StatusBar1.Visible = false;
-                MenuItem13.Checked = false;
+                ViewStatusBar.Checked = false;
             }
             else
             {
                 StatusBar1.Visible = true;
-                MenuItem13.Checked = true;
+                ViewStatusBar.Checked = true;
             }
         }
 
-        private void MenuItem11_Click(object sender, System.EventArgs e)
+        private void AboutMenu_Click(object sender, System.EventArgs e)
         {
             Form1.ShowDialog();
         }
@@ -1886,7 +1886,7 @@ namespace TextPad
             StatusBarPanel4.Text = Conversions.ToString(DateAndTime.Now);
         }
 
-        private void MenuItem14_Click_1(object sender, System.EventArgs e)
+        private void ProcessWordCount_Click(object sender, System.EventArgs e)
         {
             long c = default;
             string mgs;
@@ -1913,7 +1913,7 @@ namespace TextPad
             Interaction.MsgBox(mgs, MsgBoxStyle.OkOnly, lookFor);
         }
 
-        private void MenuItem15_Click_1(object sender, System.EventArgs e)
+        private void ProcessAllWordsCount_Click(object sender, System.EventArgs e)
         {
             Interaction.MsgBox("Please wait", MsgBoxStyle.Information);
             long c = default;

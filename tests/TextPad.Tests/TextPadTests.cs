@@ -92,7 +92,7 @@ namespace TextPad.Tests
             int Preview()
             {
                 pages = 0;
-                Assert.Equal(2, Do(pad.MenuItem6.PerformClick, Press("OK"), Press("Close")).Count);
+                Assert.Equal(2, Do(pad.FilePrint.PerformClick, Press("OK"), Press("Close")).Count);
                 return pages;
             }
 
@@ -147,9 +147,9 @@ namespace TextPad.Tests
         public void ClearTheSelectionThenClearAll()
         {
             Select(" world");
-            pad.MenuItem7.PerformClick();
+            pad.EditClear.PerformClick();
             Assert.Equal("hello", pad.Editor.Text);
-            pad.MenuItem8.PerformClick();
+            pad.EditClearAll.PerformClick();
             Assert.Equal("", pad.Editor.Text);
         }
 
@@ -190,7 +190,7 @@ namespace TextPad.Tests
         public void DateAndTime_InsertsNow()
         {
             pad.Editor.Select(0, 0);
-            pad.MenuItem10.PerformClick();
+            pad.EditDateTime.PerformClick();
             var inserted = pad.Editor.Text.Substring(0, pad.Editor.Text.Length - "hello world".Length);
             Assert.True((DateTime.Now - DateTime.ParseExact(inserted, "F", null)).TotalSeconds < 5);
         }
@@ -214,7 +214,7 @@ namespace TextPad.Tests
             pad.ProcessLower.PerformClick();
             Assert.Equal("hello world", pad.Editor.Text);
             Select("world");
-            pad.MenuItem5.PerformClick();
+            pad.ProcessReverse.PerformClick();
             Assert.Equal("hello dlrow", pad.Editor.Text);
         }
 
@@ -230,9 +230,9 @@ namespace TextPad.Tests
         public void WordCount_CountsAWordAndSaysWhenItIsNotThere()
         {
             pad.Editor.Text = "the cat and THE dog";
-            var said = Do(pad.MenuItem14.PerformClick, Type("", "the", "OK"), Press("OK"));
+            var said = Do(pad.ProcessWordCount.PerformClick, Type("", "the", "OK"), Press("OK"));
             Assert.StartsWith("Located 2 instances", said[1]);
-            said = Do(pad.MenuItem14.PerformClick, Type("", "bird", "OK"), Press("OK"), Press("OK"));
+            said = Do(pad.ProcessWordCount.PerformClick, Type("", "bird", "OK"), Press("OK"), Press("OK"));
             Assert.Equal("The string you’re searching for wasn’t found", said[1]);
             Assert.StartsWith("Located 0 instances", said[2]);
         }
@@ -241,7 +241,7 @@ namespace TextPad.Tests
         public void AllWordsCount()
         {
             pad.Editor.Text = "hello world foo the the";
-            Assert.Equal("All words count is 5", Do(pad.MenuItem15.PerformClick, Press("OK"), Press("OK"))[1]);
+            Assert.Equal("All words count is 5", Do(pad.ProcessAllWordsCount.PerformClick, Press("OK"), Press("OK"))[1]);
         }
 
         [Fact]
@@ -260,16 +260,16 @@ namespace TextPad.Tests
         [Fact]
         public void StatusBar_OffAndOn()
         {
-            pad.MenuItem13.PerformClick();
-            Assert.False(pad.StatusBar1.Visible || pad.MenuItem13.Checked);
-            pad.MenuItem13.PerformClick();
-            Assert.True(pad.StatusBar1.Visible && pad.MenuItem13.Checked);
+            pad.ViewStatusBar.PerformClick();
+            Assert.False(pad.StatusBar1.Visible || pad.ViewStatusBar.Checked);
+            pad.ViewStatusBar.PerformClick();
+            Assert.True(pad.StatusBar1.Visible && pad.ViewStatusBar.Checked);
         }
 
         [Fact]
         public void About_ShowsTheDialogAndOKClosesIt()
         {
-            Assert.Equal(new[] { "About TextPad" }, Do(pad.MenuItem11.PerformClick, Press("OK")));
+            Assert.Equal(new[] { "About TextPad" }, Do(pad.AboutMenu.PerformClick, Press("OK")));
         }
 
         [Fact]
