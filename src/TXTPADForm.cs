@@ -1093,7 +1093,7 @@ namespace TextPad
             Load += Form1_Load;
             Closing += TXTPADForm_Closing;
             frm = new FindForm();
-            Form1 = new Form1();
+            AboutForm = new AboutForm();
 
             // This call is required by the Windows Form Designer.
             InitializeComponent();
@@ -1659,7 +1659,7 @@ namespace TextPad
             txtBox = Editor;
         }
 
-        private Form1 Form1;
+        private AboutForm AboutForm;
 
         private void ProcessUpper_Click(object sender, System.EventArgs e)
         {
@@ -1855,7 +1855,7 @@ namespace TextPad
 
         private void AboutMenu_Click(object sender, System.EventArgs e)
         {
-            Form1.ShowDialog();
+            AboutForm.ShowDialog();
         }
 
         private void StatusBar1_PanelClick(object sender, StatusBarPanelClickEventArgs e)

@@ -3,12 +3,12 @@ using System.Windows.Forms;
 namespace TextPad
 {
     // The About dialog, shown by TXTPADForm's About menu.
-    public class Form1 : System.Windows.Forms.Form
+    public class AboutForm : System.Windows.Forms.Form
     {
         internal System.Windows.Forms.Label Label1;
         internal System.Windows.Forms.Button OKButton;
 
-        public Form1()
+        public AboutForm()
         {
             InitializeComponent();
         }
@@ -31,7 +31,7 @@ namespace TextPad
             OKButton.Location = new System.Drawing.Point(82, 72);
             OKButton.Text = "OK";
             // 
-            // Form1
+            // AboutForm
             // 
             AcceptButton = OKButton;
             ClientSize = new System.Drawing.Size(240, 110);
