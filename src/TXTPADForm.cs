@@ -1473,7 +1473,7 @@ namespace TextPad
 
         private void EditUndo_Click(object sender, System.EventArgs e)
         {
-            if (Operators.CompareString(EditUndo.Text, "Undo", false) == 0)
+            if (EditUndo.Text == "Undo")
             {
                 Editor.Undo();
                 EditUndo.Text = "Redo";
@@ -1490,7 +1490,7 @@ namespace TextPad
             SaveFileDialog1.DefaultExt = "TXT";
             SaveFileDialog1.Filter = "Text Files|*.TXT|HTML Files|*.HTML|BAT Files|*.BAT|INI Files|*.INI|PAS Files|*.PAS|INF Files|*.INF|REG Files|*.REG|C Files|*.C|C++ Files|*.CPP|C Header Files|*.H|VB Files|*.VB|PHP Files|*.PHP|Perl Files|*.PL|All Files|*.*";
             SaveFileDialog1.FilterIndex = 1;
-            if (SaveFileDialog1.ShowDialog() != DialogResult.OK || Operators.CompareString(SaveFileDialog1.FileName, "", false) == 0)
+            if (SaveFileDialog1.ShowDialog() != DialogResult.OK || SaveFileDialog1.FileName == "")
             {
                 // do nothing
             }
@@ -1510,7 +1510,7 @@ namespace TextPad
 
         private void FileSave_Click(object sender, System.EventArgs e)
         {
-            if (Operators.CompareString(SaveFileName, "", false) == 0)
+            if (string.IsNullOrEmpty(SaveFileName))
             {
                 FileSaveAs_Click(RuntimeHelpers.GetObjectValue(sender), e);
             }
@@ -1551,7 +1551,7 @@ namespace TextPad
             OpenFileDialog1.DefaultExt = "TXT";
             OpenFileDialog1.Filter = "All Files|*.*|Text Files|*.TXT|HTML Files|*.HTML|BAT Files|*.BAT|INI Files|*.INI|PAS Files|*.PAS|INF Files|*.INF|REG Files|*.REG|C Files|*.C|C++ Files|*.CPP|C Header Files|*.H|VB Files|*.VB|PHP Files|*.PHP|Perl Files|*.PL";
             OpenFileDialog1.FilterIndex = 1;
-            if (OpenFileDialog1.ShowDialog() != DialogResult.OK || Operators.CompareString(OpenFileDialog1.FileName, "", false) == 0)
+            if (OpenFileDialog1.ShowDialog() != DialogResult.OK || OpenFileDialog1.FileName == "")
             {
                 // do nothing
             }
@@ -1759,7 +1759,7 @@ namespace TextPad
 
             var layoutRectangle = new System.Drawing.RectangleF(leftMargin, topMargin, rightMargin, bottomMargin);
             string word = GetNextWord(false);
-            while (!(Operators.CompareString(word, "", false) == 0) & linesPerPage < count)
+            while (word != "" && linesPerPage < count)
             {
                 pageText += word;
                 word = GetNextWord(false);
@@ -1767,7 +1767,7 @@ namespace TextPad
                     new System.Drawing.StringFormat(), out charactersOnPage, out linesPerPage);
             }
 
-            if (Operators.CompareString(word, "", false) == 0)
+            if (word == "")
             {
                 e.Graphics.DrawString(pageText, printFont, Brushes.Black, layoutRectangle,
                     new System.Drawing.StringFormat());
@@ -1901,7 +1901,7 @@ namespace TextPad
                 Interaction.MsgBox("The string you’re searching for wasn’t found", MsgBoxStyle.OkOnly, lookFor);
             }
 
-            while (position >= 0 & lookFor.Length > 0)
+            while (position >= 0 && lookFor.Length > 0)
             {
                 c = checked(c + 1L);
                 position = SB.ToString().ToUpper().IndexOf(lookFor.ToUpper(), checked((int)(position + lookFor.Length)));
@@ -1921,7 +1921,7 @@ namespace TextPad
             string look4 = " ";
             str.Append(Editor.Text);
             long position = str.ToString().ToUpper().IndexOf(look4.ToUpper());
-            while (position > 0 & checked(position + look4.Length) < str.Length)
+            while (position > 0 && checked(position + look4.Length) < str.Length)
             {
                 c = checked(c + 1L);
                 position = str.ToString().ToUpper().IndexOf(look4.ToUpper(), checked((int)(checked(position + look4.Length + 1L))));
