@@ -1456,12 +1456,12 @@ namespace TextPad
         // Return:     File name portion of parameter
         public string ExtractFileName(string PathFileName)
         {
-            long lastSlash;
+            int lastSlash;
             string fileName;
             lastSlash = PathFileName.LastIndexOf("\\");
             if (lastSlash > 0)
             {
-                fileName = PathFileName.Substring((int)(lastSlash + 1L));
+                fileName = PathFileName.Substring(lastSlash + 1);
             }
             else
             {
@@ -1512,7 +1512,7 @@ namespace TextPad
         {
             if (string.IsNullOrEmpty(SaveFileName))
             {
-                FileSaveAs_Click(RuntimeHelpers.GetObjectValue(sender), e);
+                FileSaveAs_Click(sender, e);
             }
             else
             {
@@ -1531,7 +1531,7 @@ namespace TextPad
         {
             if (Editor.SelectionLength > 0)
             {
-                System.Windows.Forms.Clipboard.SetDataObject((object)Editor.SelectedText);
+                System.Windows.Forms.Clipboard.SetDataObject(Editor.SelectedText);
             }
         }
 
@@ -1586,9 +1586,9 @@ namespace TextPad
         {
             if (Editor.Modified)
             {
-                int response = (int)Interaction.MsgBox("File hasn't been saved. Erase anyway?",
+                MsgBoxResult response = Interaction.MsgBox("File hasn't been saved. Erase anyway?",
                     MsgBoxStyle.YesNo, "New Text Requested");
-                if (response != 6)
+                if (response != MsgBoxResult.Yes)
                 {
                     return;
                 }
@@ -1632,11 +1632,10 @@ namespace TextPad
         {
             int i;
             var objStringBuilder = new System.Text.StringBuilder();
-            int loopTo = checked(Editor.Lines.Length - 1);
-            for (i = 0; i <= loopTo; i++)
+            for (i = 0; i < Editor.Lines.Length; i++)
                 objStringBuilder.Append((i + 1).ToString() + "\t" + Editor.Lines[i] + "\r\n");
             Editor.SelectAll();
-            System.Windows.Forms.Clipboard.SetDataObject((object)objStringBuilder.ToString());
+            System.Windows.Forms.Clipboard.SetDataObject(objStringBuilder.ToString());
             Editor.Paste();
         }
 
@@ -1673,7 +1672,7 @@ namespace TextPad
 
         private void EditCut_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Clipboard.SetDataObject((object)Editor.SelectedText);
+            System.Windows.Forms.Clipboard.SetDataObject(Editor.SelectedText);
             Editor.SelectedText = "";
         }
 
@@ -1700,7 +1699,7 @@ namespace TextPad
         {
             if (Editor.Modified)
             {
-                MsgBoxResult response =Interaction. MsgBox("The current file has been edited. Quit anyway (Y/N)?",
+                MsgBoxResult response = Interaction.MsgBox("The current file has been edited. Quit anyway (Y/N)?",
                     MsgBoxStyle.YesNo, null);
                 if (response == MsgBoxResult.No)
                 {
@@ -1727,7 +1726,7 @@ namespace TextPad
             }
             catch (System.Exception exc)
             {
-                MsgBoxResult result = Interaction.MsgBox("Print operation failed \r\n" + exc.Message, MsgBoxStyle.OkOnly);
+                Interaction.MsgBox("Print operation failed \r\n" + exc.Message, MsgBoxStyle.OkOnly);
             }
         }
 
@@ -1753,9 +1752,9 @@ namespace TextPad
             using var printFont = new System.Drawing.Font("Arial", 10);
             leftMargin = PrintDocument1.DefaultPageSettings.Margins.Left;
             topMargin = PrintDocument1.DefaultPageSettings.Margins.Top;
-            int bottomMargin = checked(PrintDocument1.DefaultPageSettings.PaperSize.Height - PrintDocument1.DefaultPageSettings.Margins.Top - PrintDocument1.DefaultPageSettings.Margins.Bottom);
-            int rightMargin = checked(PrintDocument1.DefaultPageSettings.PaperSize.Width - PrintDocument1.DefaultPageSettings.Margins.Left - PrintDocument1.DefaultPageSettings.Margins.Right);
-            count = (float)(e.MarginBounds.Height / printFont.GetHeight(e.Graphics));
+            int bottomMargin = PrintDocument1.DefaultPageSettings.PaperSize.Height - PrintDocument1.DefaultPageSettings.Margins.Top - PrintDocument1.DefaultPageSettings.Margins.Bottom;
+            int rightMargin = PrintDocument1.DefaultPageSettings.PaperSize.Width - PrintDocument1.DefaultPageSettings.Margins.Left - PrintDocument1.DefaultPageSettings.Margins.Right;
+            count = e.MarginBounds.Height / printFont.GetHeight(e.Graphics);
 
             var layoutRectangle = new System.Drawing.RectangleF(leftMargin, topMargin, rightMargin, bottomMargin);
             string word = GetNextWord(false);
@@ -1798,8 +1797,8 @@ namespace TextPad
 
             while (!char.IsLetterOrDigit(Editor.Text[index]))
             {
-                strWord += Conversions.ToString(Editor.Text[index]);
-                index = checked(index + 1);
+                strWord += Editor.Text[index].ToString();
+                index++;
                 if (index >= Editor.Text.Length)
                 {
                     return strWord;
@@ -1808,8 +1807,8 @@ namespace TextPad
 
             while (!char.IsWhiteSpace(Editor.Text[index]))
             {
-                strWord += Conversions.ToString(Editor.Text[index]);
-                index = checked(index + 1);
+                strWord += Editor.Text[index].ToString();
+                index++;
                 if (index >= Editor.Text.Length)
                 {
                     return strWord;
@@ -1893,8 +1892,7 @@ namespace TextPad
             System.Text.StringBuilder SB = new System.Text.StringBuilder();
             string lookFor = Interaction.InputBox("Please enter the word to search for", "TextPad", "FIND");
             SB.Append(Editor.Text);
-            long position = SB.ToString().ToUpper().IndexOf(lookFor.ToUpper());
-            var timespan = default(System.TimeSpan);
+            int position = SB.ToString().ToUpper().IndexOf(lookFor.ToUpper());
             System.DateTime starttime = DateAndTime.Now;
             if (position == -1)
             {
@@ -1903,12 +1901,12 @@ namespace TextPad
 
             while (position >= 0 && lookFor.Length > 0)
             {
-                c = checked(c + 1L);
-                position = SB.ToString().ToUpper().IndexOf(lookFor.ToUpper(), checked((int)(position + lookFor.Length)));
+                c++;
+                position = SB.ToString().ToUpper().IndexOf(lookFor.ToUpper(), position + lookFor.Length);
             }
 
             System.DateTime finishtime = DateAndTime.Now;
-            timespan = finishtime.Subtract(starttime);
+            var timespan = finishtime.Subtract(starttime);
             mgs = "Located " + c.ToString() + " instances of the word in " + ((long)timespan.TotalMilliseconds).ToString() + " milliseconds";
             Interaction.MsgBox(mgs, MsgBoxStyle.OkOnly, lookFor);
         }
@@ -1920,14 +1918,14 @@ namespace TextPad
             var str = new System.Text.StringBuilder();
             string look4 = " ";
             str.Append(Editor.Text);
-            long position = str.ToString().ToUpper().IndexOf(look4.ToUpper());
-            while (position > 0 && checked(position + look4.Length) < str.Length)
+            int position = str.ToString().ToUpper().IndexOf(look4.ToUpper());
+            while (position > 0 && position + look4.Length < str.Length)
             {
-                c = checked(c + 1L);
-                position = str.ToString().ToUpper().IndexOf(look4.ToUpper(), checked((int)(checked(position + look4.Length + 1L))));
+                c++;
+                position = str.ToString().ToUpper().IndexOf(look4.ToUpper(), position + look4.Length + 1);
             }
 
-            Interaction.MsgBox("All words count is " + checked(c + 1L).ToString());
+            Interaction.MsgBox("All words count is " + (c + 1).ToString());
         }
     }
 }
