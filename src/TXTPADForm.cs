@@ -1888,7 +1888,7 @@ namespace TextPad
         private void ProcessWordCount_Click(object sender, System.EventArgs e)
         {
             long c = default;
-            string mgs;
+            string message;
             System.Text.StringBuilder SB = new System.Text.StringBuilder();
             string lookFor = Interaction.InputBox("Please enter the word to search for", "TextPad", "FIND");
             SB.Append(Editor.Text);
@@ -1907,8 +1907,8 @@ namespace TextPad
 
             System.DateTime finishtime = DateAndTime.Now;
             var timespan = finishtime.Subtract(starttime);
-            mgs = "Located " + c.ToString() + " instances of the word in " + ((long)timespan.TotalMilliseconds).ToString() + " milliseconds";
-            Interaction.MsgBox(mgs, MsgBoxStyle.OkOnly, lookFor);
+            message = "Located " + c.ToString() + " instances of the word in " + ((long)timespan.TotalMilliseconds).ToString() + " milliseconds";
+            Interaction.MsgBox(message, MsgBoxStyle.OkOnly, lookFor);
         }
 
         private void ProcessAllWordsCount_Click(object sender, System.EventArgs e)
@@ -1916,13 +1916,13 @@ namespace TextPad
             Interaction.MsgBox("Please wait", MsgBoxStyle.Information);
             long c = default;
             var str = new System.Text.StringBuilder();
-            string look4 = " ";
+            string lookFor = " ";
             str.Append(Editor.Text);
-            int position = str.ToString().ToUpper().IndexOf(look4.ToUpper());
-            while (position > 0 && position + look4.Length < str.Length)
+            int position = str.ToString().ToUpper().IndexOf(lookFor.ToUpper());
+            while (position > 0 && position + lookFor.Length < str.Length)
             {
                 c++;
-                position = str.ToString().ToUpper().IndexOf(look4.ToUpper(), position + look4.Length + 1);
+                position = str.ToString().ToUpper().IndexOf(lookFor.ToUpper(), position + lookFor.Length + 1);
             }
 
             Interaction.MsgBox("All words count is " + (c + 1).ToString());
