@@ -1744,26 +1744,26 @@ namespace TextPad
         private void PrintDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             int charactersOnPage = default;
-            int linesPerPage = default;
-            float count;
+            int linesOnPage = default;
+            float linesPerPage;
             int leftMargin, topMargin;
             
             // Calculate the number of lines per page.
             using var printFont = new System.Drawing.Font("Arial", 10);
             leftMargin = PrintDocument1.DefaultPageSettings.Margins.Left;
             topMargin = PrintDocument1.DefaultPageSettings.Margins.Top;
-            int bottomMargin = PrintDocument1.DefaultPageSettings.PaperSize.Height - PrintDocument1.DefaultPageSettings.Margins.Top - PrintDocument1.DefaultPageSettings.Margins.Bottom;
-            int rightMargin = PrintDocument1.DefaultPageSettings.PaperSize.Width - PrintDocument1.DefaultPageSettings.Margins.Left - PrintDocument1.DefaultPageSettings.Margins.Right;
-            count = e.MarginBounds.Height / printFont.GetHeight(e.Graphics);
+            int printableHeight = PrintDocument1.DefaultPageSettings.PaperSize.Height - PrintDocument1.DefaultPageSettings.Margins.Top - PrintDocument1.DefaultPageSettings.Margins.Bottom;
+            int printableWidth = PrintDocument1.DefaultPageSettings.PaperSize.Width - PrintDocument1.DefaultPageSettings.Margins.Left - PrintDocument1.DefaultPageSettings.Margins.Right;
+            linesPerPage = e.MarginBounds.Height / printFont.GetHeight(e.Graphics);
 
-            var layoutRectangle = new System.Drawing.RectangleF(leftMargin, topMargin, rightMargin, bottomMargin);
+            var layoutRectangle = new System.Drawing.RectangleF(leftMargin, topMargin, printableWidth, printableHeight);
             string word = GetNextWord(false);
-            while (word != "" && linesPerPage < count)
+            while (word != "" && linesOnPage < linesPerPage)
             {
                 pageText += word;
                 word = GetNextWord(false);
-                e.Graphics.MeasureString(pageText + word, printFont, new System.Drawing.SizeF(rightMargin, bottomMargin),
-                    new System.Drawing.StringFormat(), out charactersOnPage, out linesPerPage);
+                e.Graphics.MeasureString(pageText + word, printFont, new System.Drawing.SizeF(printableWidth, printableHeight),
+                    new System.Drawing.StringFormat(), out charactersOnPage, out linesOnPage);
             }
 
             if (word == "")
