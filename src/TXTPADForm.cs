@@ -1632,7 +1632,8 @@ namespace TextPad
         {
             int i;
             var objStringBuilder = new System.Text.StringBuilder();
-            for (i = 0; i < Editor.Lines.Length; i++)
+            int loopTo = Editor.Lines.Length - 1;
+            for (i = 0; i <= loopTo; i++)
                 objStringBuilder.Append((i + 1).ToString() + "\t" + Editor.Lines[i] + "\r\n");
             Editor.SelectAll();
             System.Windows.Forms.Clipboard.SetDataObject(objStringBuilder.ToString());
